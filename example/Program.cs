@@ -67,8 +67,7 @@ static class Program
             select.AddComponent<UI_Scene_start>().label_gold = select.AddComponent<UILabel>();
             for (int n = 0; n <= 9; n++)
             {
-                var button = Add(n == 0 ? "action" : "map" + n);
-                button.AddComponent<UIButton>();
+                var button = Button(n == 0 ? "action" : "map" + n);
                 var script = button.AddComponent<UI_Scene_start_button>();
                 script.Num = n;
                 if (n == 0)
@@ -83,18 +82,16 @@ static class Program
             Add("Player").AddComponent<Player>();
             Add("TGSDK_obj").AddComponent<TGSDK_obj>();
             Add("UnityAdsExample").AddComponent<UnityAdsExample>();
-            Add("start").AddComponent<UI_start_button>();
-            Add("pause").AddComponent<UI_stop_button>().Num = 0;
-            Add("resume").AddComponent<UI_stop_button>().Num = 1;
-            Add("video").AddComponent<UI_video_button>();
-            Add("restart").AddComponent<UI_restart_button>();
-            Add("level").AddComponent<UI_level_button>();
-            foreach (var button in objects.Skip(4))
-            {
-                button.AddComponent<UIButton>();
-            }
-            objects.Find(o => o.name == "pause").AddComponent<TweenPosition>();
-            objects.Find(o => o.name == "resume").AddComponent<TweenPosition>();
+            Button("start").AddComponent<UI_start_button>();
+            var pause = Button("pause");
+            pause.AddComponent<TweenPosition>();
+            pause.AddComponent<UI_stop_button>().Num = 0;
+            var resume = Button("resume");
+            resume.AddComponent<TweenPosition>();
+            resume.AddComponent<UI_stop_button>().Num = 1;
+            Button("video").AddComponent<UI_video_button>();
+            Button("restart").AddComponent<UI_restart_button>();
+            Button("level").AddComponent<UI_level_button>();
         }
         foreach (var o in objects)
         {
@@ -106,6 +103,16 @@ static class Program
     {
         var o = new GameObject(name);
         objects.Add(o);
+        return o;
+    }
+
+    /// <summary>
+    /// An object with the UIButton through which NGUI delivers its clicks.
+    /// </summary>
+    static GameObject Button(string name)
+    {
+        var o = Add(name);
+        o.AddComponent<UIButton>();
         return o;
     }
 
