@@ -11,7 +11,8 @@ public class UnityAdsExample : MonoBehaviour
     public static bool on = false;
 
     /// <summary>
-    /// Makes sure each request shows only one ad even though Update keeps seeing on set.
+    /// Makes sure each request shows only one ad even though Update keeps seeing on set; cleared
+    /// again when no ad was ready, so the request is tried next frame.
     /// </summary>
     private bool Get_on;
 
@@ -45,14 +46,18 @@ public class UnityAdsExample : MonoBehaviour
         switch (Num)
         {
             case 0:
-            // If no ad is ready nothing is shown and no callback comes, so on and Get_on stay set
-            // and the request stays pending.
+            // If no ad is ready nothing is shown and no callback comes, so on stays set and Get_on
+            // is cleared: the request stays pending and Update tries again next frame.
             if (Advertisement.IsReady("video"))
             {
                 var options = new ShowOptions { resultCallback = HandleShowResult };
                 Advertisement.Show("video", options);
                 // Pauses play while the ad runs; HandleShowResult resumes it.
                 Game.Game_stop = true;
+            }
+            else
+            {
+                Get_on = false;
             }
             break;
 
@@ -62,6 +67,10 @@ public class UnityAdsExample : MonoBehaviour
                 var options = new ShowOptions { resultCallback = HandleShowResult };
                 Advertisement.Show("rewardedVideo", options);
                 Game.Game_stop = true;
+            }
+            else
+            {
+                Get_on = false;
             }
             break;
         }

@@ -135,7 +135,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Request_with_no_ad_ready_shows_nothing_and_stays_pending()
+    public void Request_with_no_ad_ready_stays_pending_until_one_is()
     {
         Advertisement.Show("video", new ShowOptions());
         video.SendMessage("OnClick");
@@ -144,5 +144,10 @@ public class GameTests
         Assert.False(Game.Game_stop);
         Assert.True(UnityAdsExample.on);
         Assert.False(video.GetComponent<UIButton>().isEnabled);
+
+        Advertisement.End(ShowResult.Finished);
+        Frame();
+        Assert.Equal("rewardedVideo", Advertisement.showing);
+        Assert.True(Game.Game_stop);
     }
 }
