@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// J4-J10: the game scene's buttons and ads, through the real scripts on GameObjects.
+/// The game scene's buttons and ads, through the real scripts on GameObjects.
 /// </summary>
 public class GameTests
 {

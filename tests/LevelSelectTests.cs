@@ -6,7 +6,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// J1-J3: the level select, through UI_Scene_start and UI_Scene_start_button on GameObjects.
+/// The level select, through UI_Scene_start and UI_Scene_start_button on GameObjects.
 /// </summary>
 public class LevelSelectTests
 {
