@@ -56,9 +56,7 @@ public class UI_Scene_start_button : MonoBehaviour
 					  // frame.
 					  if(UI_Scene_start.Level_2_have == 0)
 					  {
-						  // The two checks split on the same unlock price, so exactly one runs:
-						  // with Gold 300 and a price of 300 the button shows unlock, with 299 it
-						  // is disabled.
+						  // The two checks split on the same unlock price, so exactly one runs.
 						  if(UI_Scene_start.Gold >= UI_Scene_start.Level_2_UnLock)
 						  {
 							  label_use.text = "解锁";
@@ -262,15 +260,14 @@ public class UI_Scene_start_button : MonoBehaviour
 
 							if(UI_Scene_start.Level_2_have == 0)
 							{
-								// Gold cannot go negative here: with Gold 500 and a price of 300,
-								// 200 remains and is saved with the unlock flag.
+								// Gold cannot go negative here; what remains is saved with the
+								// unlock flag.
 								if (UI_Scene_start.Gold >= UI_Scene_start.Level_2_UnLock)
 								{
 									UI_Scene_start.Gold = UI_Scene_start.Gold - UI_Scene_start.Level_2_UnLock;
 									UI_Scene_start.Level_2_have = 1;
 									// The unlock flag and the new gold are written to PlayerPrefs
-									// so both persist; the order of the two writes does not matter
-									// within this frame.
+									// so both persist.
 									PlayerPrefs.SetInt("Level_2_have", 1);
 
 									PlayerPrefs.SetInt("Gold", UI_Scene_start.Gold);
